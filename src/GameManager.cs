@@ -24,11 +24,7 @@ public class GameManager : MonoBehaviour
     public GameObject buttonTitle;
     public GameObject buttonRestart;
 
-    /// <summary>
-    /// Sized 9 here, but GenerateGomi indexes 0..9 and the clear loops touch ten entries, so the
-    /// inspector array must hold ten buttons.
-    /// </summary>
-    public GameObject[] buttonGomi = new GameObject[9];
+    public GameObject[] buttonGomi = new GameObject[10];
     public const int WALL_MAIN = 1;
     public const int WALL_MACHI = 2;
     public const int WALL_FACTORY = 3;
