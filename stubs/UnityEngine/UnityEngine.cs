@@ -39,7 +39,7 @@ namespace UnityEngine
             this.name = name;
         }
 
-        public string name { get; set; }
+        public string name { get; }
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; } = new Transform();
 
