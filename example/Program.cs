@@ -195,7 +195,6 @@ public class Host
             GameObject gomi = Make("buttonGomi" + (n + 1), false);
             game.buttonGomi[n] = gomi;
             clicks[gomi] = (Action)Delegate.CreateDelegate(typeof(Action), game, "DeleteGomi" + (n + 1));
-            OnWall(gomi, GameManager.WALL_MAIN);
         }
         OnWall(named["imageGameover"], GameManager.WALL_GAMEOVER);
         OnWall(named["textFinalScore"], GameManager.WALL_CLEAR);

@@ -479,6 +479,10 @@ public class GameManager : MonoBehaviour
             // then on.
             if (limit < 0 && score < noruma)
             {
+                for (int i = 0; i < 10; i++)
+                {
+                    buttonGomi[i].SetActive(false);
+                }
                 wallNo = WALL_GAMEOVER;
                 DisplayWall();
                 textDay.SetActive(false);

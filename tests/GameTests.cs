@@ -238,6 +238,7 @@ public class GameTests
     {
         PlayDays(score);
         Assert.Equal("WALL_GAMEOVER", Text("panelWalls"));
+        Assert.Empty(Gomi());
         Assert.NotNull(Line("imageGameover"));
         Assert.Null(Line("textScore"));
         Do("wait 1");
@@ -272,6 +273,7 @@ public class GameTests
     {
         PlayDays(0);
         Assert.Equal("君本当にやる気あるの…？", Text("buttonMessageText"));
+        Assert.Empty(Gomi());
         string before = screen;
         Do("click buttonMessage");
         Assert.Equal(before, screen);
