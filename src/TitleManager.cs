@@ -20,45 +20,44 @@ public class TitleManager : MonoBehaviour
     public GameObject buttonLogo;
     private int cnt;
     /// <summary>
-    /// Start heights for the rising animation. Odd letters are coral from -406, even letters are
-    /// seaweed from -382.
+    /// Start heights for the rising animation. Coral rises from -406 and seaweed from -382.
     /// </summary>
-    private int ay = -406;
-    private int by = -382;
-    private int cy = -406;
-    private int dy = -382;
-    private int ey = -406;
-    private int fy = -382;
-    private int gy = -406;
-    private int hy = -382;
+    private int sango1Y = -406;
+    private int wakame1Y = -382;
+    private int sango2Y = -406;
+    private int wakame2Y = -382;
+    private int sango3Y = -406;
+    private int wakame3Y = -382;
+    private int sango4Y = -406;
+    private int wakame4Y = -382;
     /// <summary>
     /// Top heights the ninth click lowers from. Coral goes -263 to -406 and seaweed -237 to -382.
     /// </summary>
     int sangoY = -263;
     int wakameY = -237;
 
-    bool a;
-    bool b;
-    bool c;
-    bool d;
-    bool e;
-    bool f;
-    bool g;
-    bool h;
-    bool i;
+    bool sango1Rising;
+    bool wakame1Rising;
+    bool sango2Rising;
+    bool wakame2Rising;
+    bool sango3Rising;
+    bool wakame3Rising;
+    bool sango4Rising;
+    bool wakame4Rising;
+    bool lowering;
 
     // Start is called before the first frame update
     void Start()
     {
-        a = false;
-        b = false;
-        c = false;
-        d = false;
-        e = false;
-        f = false;
-        g = false;
-        h = false;
-        i = false;
+        sango1Rising = false;
+        wakame1Rising = false;
+        sango2Rising = false;
+        wakame2Rising = false;
+        sango3Rising = false;
+        wakame3Rising = false;
+        sango4Rising = false;
+        wakame4Rising = false;
+        lowering = false;
     }
 
     // Update is called once per frame
@@ -66,81 +65,81 @@ public class TitleManager : MonoBehaviour
     {
         // Moves one unit per frame, so speed depends on frame rate. It stops updating the image
         // below -262 (coral) or -236 (seaweed), which is about 144 frames.
-        if (a)
+        if (sango1Rising)
         {
-            ay++;
-            if (ay < -262)
+            sango1Y++;
+            if (sango1Y < -262)
             {
-                imageSango1.transform.localPosition = new Vector3(-297, ay, 0);
+                imageSango1.transform.localPosition = new Vector3(-297, sango1Y, 0);
             }
         }
 
-        if (b)
+        if (wakame1Rising)
         {
-            by++;
-            if (by < -236)
+            wakame1Y++;
+            if (wakame1Y < -236)
             {
                 
-                imageWakame1.transform.localPosition = new Vector3(-219, by, 0);
+                imageWakame1.transform.localPosition = new Vector3(-219, wakame1Y, 0);
             }
         }
 
-        if (c)
+        if (sango2Rising)
         {
-            cy++;
-            if (cy < -262)
+            sango2Y++;
+            if (sango2Y < -262)
             {
-                imageSango2.transform.localPosition = new Vector3(-137, cy, 0);
+                imageSango2.transform.localPosition = new Vector3(-137, sango2Y, 0);
             }
         }
 
-        if (d)
+        if (wakame2Rising)
         {
-            dy++;
-            if (dy < -236)
+            wakame2Y++;
+            if (wakame2Y < -236)
             {
-                imageWakame2.transform.localPosition = new Vector3(-59, dy, 0);
+                imageWakame2.transform.localPosition = new Vector3(-59, wakame2Y, 0);
             }
         }
 
-        if (e)
+        if (sango3Rising)
         {
-            ey++;
-            if (ey < -262)
+            sango3Y++;
+            if (sango3Y < -262)
             {
-                imageSango3.transform.localPosition = new Vector3(40, ey, 0);
+                imageSango3.transform.localPosition = new Vector3(40, sango3Y, 0);
             }
         }
 
-        if (f)
+        if (wakame3Rising)
         {
-            fy++;
-            if (fy < -236)
+            wakame3Y++;
+            if (wakame3Y < -236)
             {
-                imageWakame3.transform.localPosition = new Vector3(118, fy, 0);
+                imageWakame3.transform.localPosition = new Vector3(118, wakame3Y, 0);
             }
         }
 
-        if (g)
+        if (sango4Rising)
         {
-            gy++;
-            if (gy < -262)
+            sango4Y++;
+            if (sango4Y < -262)
             {
-                imageSango4.transform.localPosition = new Vector3(224, gy, 0);
+                imageSango4.transform.localPosition = new Vector3(224, sango4Y, 0);
             }
         }
 
-        if (h)
+        if (wakame4Rising)
         {
-            hy++;
-            if (hy < -236)
+            wakame4Y++;
+            if (wakame4Y < -236)
             {
-                imageWakame4.transform.localPosition = new Vector3(302, hy, 0);
+                imageWakame4.transform.localPosition = new Vector3(302, wakame4Y, 0);
             }
         }
         // Lowering starts from fixed top heights. Images that had not finished rising jump up to
         // those heights first.
-        if (i)
+        if (lowering)
         {
             if (sangoY != -406)
             {
@@ -165,23 +164,23 @@ public class TitleManager : MonoBehaviour
             if (sangoY == -406 &&wakameY == -382)
             {
                 cnt = 0;
-                a = false;
-                b = false;
-                c = false;
-                d = false;
-                e = false;
-                f = false;
-                g = false;
-                h = false;
-                i = false;
-                ay = -406;
-                by = -382;
-                cy = -406;
-                dy = -382;
-                ey = -406;
-                fy = -382;
-                gy = -406;
-                hy = -382;
+                sango1Rising = false;
+                wakame1Rising = false;
+                sango2Rising = false;
+                wakame2Rising = false;
+                sango3Rising = false;
+                wakame3Rising = false;
+                sango4Rising = false;
+                wakame4Rising = false;
+                lowering = false;
+                sango1Y = -406;
+                wakame1Y = -382;
+                sango2Y = -406;
+                wakame2Y = -382;
+                sango3Y = -406;
+                wakame3Y = -382;
+                sango4Y = -406;
+                wakame4Y = -382;
                 sangoY = -263;
                 wakameY = -237;
             }
@@ -202,46 +201,46 @@ public class TitleManager : MonoBehaviour
         cnt++;
         if (cnt == 1)
         {
-            a = true;
+            sango1Rising = true;
         }
         if (cnt == 2)
         {
-            b = true;
+            wakame1Rising = true;
         }
 
         if (cnt == 3)
         {
-            c = true;
+            sango2Rising = true;
         }
 
         if (cnt == 4)
         {
-            d = true;
+            wakame2Rising = true;
         }
 
         if (cnt == 5)
         {
-            e = true;
+            sango3Rising = true;
         }
 
         if (cnt == 6)
         {
-            f = true;
+            wakame3Rising = true;
         }
 
         if (cnt == 7)
         {
-            g = true;
+            sango4Rising = true;
         }
 
         if (cnt == 8)
         {
-            h = true;
+            wakame4Rising = true;
         }
 
         if (cnt == 9)
         {
-            i = true;
+            lowering = true;
         }
     }
 }
