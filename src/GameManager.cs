@@ -555,9 +555,8 @@ public class GameManager : MonoBehaviour
                 }
                 if (time > 13)
                 {
-                    // The upper bound of 50 matches noruma. Failing means score < noruma, so A
-                    // covers 46..49 only while the quota stays 50.
-                    if (score >= 46 && score < 50)
+                    // Failing means score < noruma, so A covers 46 up to the quota.
+                    if (score >= 46 && score < noruma)
                     {
                         rank = "A";
                     }
@@ -859,7 +858,7 @@ public class GameManager : MonoBehaviour
                     {
                         rank = "S";
                     }
-                    if(score>=50 && score < 52)
+                    if(score>=noruma && score < 52)
                         {
                         rank = "A";
                     }
