@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Plays the two scenes through the example host's commands, one test a job.
+/// Plays the two scenes through the example host's commands.
 /// </summary>
 public class GameTests
 {
